@@ -23,4 +23,25 @@ namespace BelteDor.DataAccess.Entity
         public string CreateBy { get; set; }
         public string UpdateBy { get; set; }
     }
+
+    public class ProvinceConfig : EntityTypeConfiguration<Province>
+    {
+        public ProvinceConfig()
+        {
+            this.ToTable("Province");
+            this.Property(t => t.ProvinceCode).HasColumnName("province_code");
+            this.Property(t => t.ProvinceName).HasColumnName("province_name");
+            this.Property(t => t.ProvinceNameEn).HasColumnName("province_name_en");
+            this.Property(t => t.ProvinceTitle).HasColumnName("province_title");
+            this.Property(t => t.GeoID).HasColumnName("geo_id");
+            this.Property(t => t.IsActive).HasColumnName("isActive");
+            this.Property(t => t.Sort).HasColumnName("sort");
+            this.Property(t => t.CreateDate).HasColumnName("create_date");
+            this.Property(t => t.UpdateDate).HasColumnName("update_date");
+            this.Property(t => t.CreateBy).HasColumnName("create_by");
+            this.Property(t => t.UpdateBy).HasColumnName("update_by");
+            // Primary Key
+            this.HasKey(t => t.ProvinceCode);
+        }
+    }
 }

@@ -1,4 +1,3 @@
-using BelteDor.DataAccess.DTO;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity.ModelConfiguration;
 using System.ComponentModel.DataAnnotations;

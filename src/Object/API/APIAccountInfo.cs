@@ -1,4 +1,4 @@
-using Anywhere2Go.Library;
+using MideFen.Library;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;

@@ -1,6 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
-using Anywhere2Go.Library;
+using MideFen.Library;
 
 namespace BelteDor.DataAccess.Object.API
 {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization; 
 using BelteDor.DataAccess.Entity; 
 using System.ComponentModel.DataAnnotations; 
-using Anywhere2Go.Library; 
+using MideFen.Library; 
 using System; 
 
 #region Car 

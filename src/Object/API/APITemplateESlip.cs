@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace BelteDor.DataAccess.Object.API
+{
+    [DataContract]
+    public class APITemplateESlip
+    {
+    }
+}
