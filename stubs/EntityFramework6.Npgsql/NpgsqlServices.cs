@@ -57,18 +57,11 @@ namespace EntityFramework6.Npgsql
         /// </summary>
         protected override bool DbDatabaseExists(DbConnection connection, int? commandTimeout, StoreItemCollection storeItemCollection)
         {
-            var sets = EntitySets(storeItemCollection).ToList();
+            var tables = EntitySets(storeItemCollection).Select(s => (s.Schema ?? "dbo") + "." + (s.Table ?? s.Name)).ToArray();
             return Run(connection, commandTimeout, command =>
             {
-                var names = new List<string>();
-                foreach (var set in sets)
-                {
-                    names.Add("(@s" + names.Count + ", @t" + names.Count + ")");
-                    command.Parameters.Add(new NpgsqlParameter("s" + (names.Count - 1), set.Schema ?? "dbo"));
-                    command.Parameters.Add(new NpgsqlParameter("t" + (names.Count - 1), set.Table ?? set.Name));
-                }
-                command.CommandText = "SELECT EXISTS (SELECT 1 FROM information_schema.tables WHERE (table_schema, table_name) IN ("
-                    + string.Join(", ", names) + "))";
+                command.CommandText = "SELECT EXISTS (SELECT 1 FROM information_schema.tables WHERE table_schema || '.' || table_name = ANY (@tables))";
+                command.Parameters.Add(new NpgsqlParameter("tables", tables));
                 return (bool)command.ExecuteScalar();
             });
         }

@@ -55,7 +55,7 @@ namespace EntityFramework6.Npgsql
             else if (tree is DbUpdateCommandTree update)
                 command.CommandText = generator.Update(update);
             else if (tree is DbDeleteCommandTree delete)
-                command.CommandText = "DELETE FROM " + generator.Target(delete.Target) + " WHERE " + generator.Sql(delete.Predicate);
+                command.CommandText = "DELETE FROM " + generator.Bind(delete.Target.Expression, delete.Target.VariableName) + " WHERE " + generator.Sql(delete.Predicate);
             else
                 throw new NotSupportedException(tree.GetType().Name);
         }
@@ -148,11 +148,6 @@ namespace EntityFramework6.Npgsql
                     var argument = Rel(limit.Argument);
                     return Select("SELECT * FROM " + argument.From(Alias("Limit")) + " LIMIT " + Sql(limit.Limit), argument.Columns);
                 }
-                case DbDistinctExpression distinct:
-                {
-                    var argument = Rel(distinct.Argument);
-                    return Select("SELECT DISTINCT * FROM " + argument.From(Alias("Distinct")), argument.Columns);
-                }
                 case DbGroupByExpression group:
                 {
                     var from = Bind(group.Input.Expression, group.Input.VariableName);
@@ -172,50 +167,24 @@ namespace EntityFramework6.Npgsql
                     var right = Bind(join.Right.Expression, join.Right.VariableName);
                     var kind = join.ExpressionKind == DbExpressionKind.InnerJoin ? " INNER JOIN "
                         : join.ExpressionKind == DbExpressionKind.LeftOuterJoin ? " LEFT OUTER JOIN " : " FULL OUTER JOIN ";
-                    return Joined(left + kind + right + " ON " + Sql(join.JoinCondition), join.Left.VariableName, join.Right.VariableName);
-                }
-                case DbCrossJoinExpression cross:
-                {
-                    var froms = cross.Inputs.Select(i => Bind(i.Expression, i.VariableName)).ToList();
-                    return Joined(string.Join(" CROSS JOIN ", froms), cross.Inputs.Select(i => i.VariableName).ToArray());
-                }
-                case DbApplyExpression apply:
-                {
-                    var left = Bind(apply.Input.Expression, apply.Input.VariableName);
-                    var right = Bind(apply.Apply.Expression, apply.Apply.VariableName);
-                    var kind = apply.ExpressionKind == DbExpressionKind.CrossApply ? " CROSS JOIN LATERAL " : " LEFT OUTER JOIN LATERAL ";
-                    return Joined(left + kind + right + (apply.ExpressionKind == DbExpressionKind.CrossApply ? "" : " ON TRUE"),
-                        apply.Input.VariableName, apply.Apply.VariableName);
-                }
-                case DbUnionAllExpression union:
-                {
-                    var left = Rel(union.Left);
-                    var right = Rel(union.Right);
-                    return Select("SELECT * FROM " + left.From(Alias("UnionAll")) + " UNION ALL SELECT * FROM " + right.From(Alias("UnionAll")), left.Columns);
+                    var columns = new List<KeyValuePair<string, string>>();
+                    // The row of a join has a member for each input, named by its variable.
+                    foreach (var variable in new[] { join.Left.VariableName, join.Right.VariableName })
+                    {
+                        var scope = scopes[variable];
+                        foreach (var column in scope.Columns)
+                            columns.Add(new KeyValuePair<string, string>(Join(variable, column.Key), Quote(scope.Alias) + "." + Quote(column.Value)));
+                    }
+                    return Select("SELECT " + SelectList(columns) + " FROM " + left + kind + right + " ON " + Sql(join.JoinCondition), Names(columns));
                 }
                 default:
                     throw new NotSupportedException(e.ExpressionKind.ToString());
             }
         }
 
-        /// <summary>
-        /// The row of a join has a member for each input, named by its variable.
-        /// </summary>
-        Relation Joined(string from, params string[] variables)
-        {
-            var columns = new List<KeyValuePair<string, string>>();
-            foreach (var variable in variables)
-            {
-                var scope = scopes[variable];
-                foreach (var column in scope.Columns)
-                    columns.Add(new KeyValuePair<string, string>(Join(variable, column.Key), Quote(scope.Alias) + "." + Quote(column.Value)));
-            }
-            return Select("SELECT " + SelectList(columns) + " FROM " + from, Names(columns));
-        }
-
         static string SelectList(List<KeyValuePair<string, string>> columns)
         {
-            return columns.Count == 0 ? "1" : string.Join(", ", columns.Select(c => c.Value + " AS " + Quote(ColumnName(c.Key))));
+            return string.Join(", ", columns.Select(c => c.Value + " AS " + Quote(ColumnName(c.Key))));
         }
 
         static List<KeyValuePair<string, string>> Names(List<KeyValuePair<string, string>> columns)
@@ -312,15 +281,6 @@ namespace EntityFramework6.Npgsql
                         + " ELSE " + Sql(@case.Else) + " END";
                 case DbCastExpression cast:
                     return "CAST(" + Sql(cast.Argument) + " AS " + StoreType(cast.ResultType) + ")";
-                case DbArithmeticExpression arithmetic:
-                    if (arithmetic.ExpressionKind == DbExpressionKind.UnaryMinus)
-                        return "(-" + Sql(arithmetic.Arguments[0]) + ")";
-                    return "(" + Sql(arithmetic.Arguments[0]) + Operator(arithmetic.ExpressionKind) + Sql(arithmetic.Arguments[1]) + ")";
-                case DbIsEmptyExpression isEmpty:
-                {
-                    var relation = Rel(isEmpty.Argument);
-                    return "NOT EXISTS (" + (relation.IsTable ? "SELECT 1 FROM " + relation.Sql : relation.Sql) + ")";
-                }
                 case DbElementExpression element:
                 {
                     var relation = Rel(element.Argument);
@@ -342,11 +302,6 @@ namespace EntityFramework6.Npgsql
                 case DbExpressionKind.LessThanOrEquals: return " <= ";
                 case DbExpressionKind.GreaterThan: return " > ";
                 case DbExpressionKind.GreaterThanOrEquals: return " >= ";
-                case DbExpressionKind.Plus: return " + ";
-                case DbExpressionKind.Minus: return " - ";
-                case DbExpressionKind.Multiply: return " * ";
-                case DbExpressionKind.Divide: return " / ";
-                case DbExpressionKind.Modulo: return " % ";
                 default: throw new NotSupportedException(kind.ToString());
             }
         }
@@ -366,17 +321,6 @@ namespace EntityFramework6.Npgsql
             return "@" + parameter.ParameterName;
         }
 
-        /// <summary>
-        /// The target table with its variable as alias; set clauses name bare columns.
-        /// </summary>
-        string Target(DbExpressionBinding target)
-        {
-            var relation = Rel(target.Expression);
-            var alias = Alias(target.VariableName);
-            scopes[target.VariableName] = new Scope { Alias = alias, Columns = relation.Columns };
-            return relation.From(alias);
-        }
-
         string Returning(DbExpression returning)
         {
             if (returning == null)
@@ -393,7 +337,7 @@ namespace EntityFramework6.Npgsql
 
         string Insert(DbInsertCommandTree tree)
         {
-            var into = Target(tree.Target);
+            var into = Bind(tree.Target.Expression, tree.Target.VariableName);
             var clauses = tree.SetClauses.Cast<DbSetClause>().ToList();
             var values = clauses.Count == 0 ? " DEFAULT VALUES"
                 : " (" + string.Join(", ", clauses.Select(SetColumn)) + ") VALUES (" + string.Join(", ", clauses.Select(c => Sql(c.Value))) + ")";
@@ -402,14 +346,8 @@ namespace EntityFramework6.Npgsql
 
         string Update(DbUpdateCommandTree tree)
         {
-            var target = Target(tree.Target);
-            var clauses = tree.SetClauses.Cast<DbSetClause>().Select(c => SetColumn(c) + " = " + Sql(c.Value)).ToList();
-            if (clauses.Count == 0)
-            {
-                // Nothing to set: the row is only checked, so its first column is set to itself.
-                var first = Quote(scopes[tree.Target.VariableName].Columns[0].Value);
-                clauses.Add(first + " = " + first);
-            }
+            var target = Bind(tree.Target.Expression, tree.Target.VariableName);
+            var clauses = tree.SetClauses.Cast<DbSetClause>().Select(c => SetColumn(c) + " = " + Sql(c.Value));
             return "UPDATE " + target + " SET " + string.Join(", ", clauses) + " WHERE " + Sql(tree.Predicate) + Returning(tree.Returning);
         }
     }
