@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.Entity.Infrastructure;
 using System.Data.Entity.Validation;
 using System.Linq;
@@ -49,7 +50,7 @@ namespace BelteDor.DataAccess.Tests
                 CarRegisBack = "1234",
                 AccidentDate = new DateTime(2026, 12, 1, 8, 30, 0),
                 IsUpload = true,
-                ClaimItems = new System.Collections.Generic.List<ClaimItem> { new ClaimItem { TaskId = taskId, ItemName = "Bumper" } }
+                ClaimItems = new List<ClaimItem> { new ClaimItem { TaskId = taskId, ItemName = "Bumper" } }
             };
             using (var context = new MyContext())
             {
