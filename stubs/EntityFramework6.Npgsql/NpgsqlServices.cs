@@ -57,7 +57,7 @@ namespace EntityFramework6.Npgsql
         /// </summary>
         protected override bool DbDatabaseExists(DbConnection connection, int? commandTimeout, StoreItemCollection storeItemCollection)
         {
-            var tables = EntitySets(storeItemCollection).Select(s => (s.Schema ?? "dbo") + "." + (s.Table ?? s.Name)).ToArray();
+            var tables = EntitySets(storeItemCollection).Select(s => s.Schema + "." + s.Table).ToArray();
             return Run(connection, commandTimeout, command =>
             {
                 command.CommandText = "SELECT EXISTS (SELECT 1 FROM information_schema.tables WHERE table_schema || '.' || table_name = ANY (@tables))";
@@ -81,7 +81,7 @@ namespace EntityFramework6.Npgsql
         /// </summary>
         protected override void DbDeleteDatabase(DbConnection connection, int? commandTimeout, StoreItemCollection storeItemCollection)
         {
-            var schemas = EntitySets(storeItemCollection).Select(s => NpgsqlSqlGenerator.Quote(s.Schema ?? "dbo")).Distinct();
+            var schemas = EntitySets(storeItemCollection).Select(s => NpgsqlSqlGenerator.Quote(s.Schema)).Distinct();
             Run(connection, commandTimeout, command =>
             {
                 command.CommandText = string.Concat(schemas.Select(s => "DROP SCHEMA IF EXISTS " + s + " CASCADE;\n"));
@@ -95,7 +95,7 @@ namespace EntityFramework6.Npgsql
         protected override string DbCreateDatabaseScript(string providerManifestToken, StoreItemCollection storeItemCollection)
         {
             var script = new StringBuilder();
-            foreach (var schema in EntitySets(storeItemCollection).Select(s => s.Schema ?? "dbo").Distinct())
+            foreach (var schema in EntitySets(storeItemCollection).Select(s => s.Schema).Distinct())
                 script.AppendLine("CREATE SCHEMA IF NOT EXISTS " + NpgsqlSqlGenerator.Quote(schema) + ";");
             foreach (var set in EntitySets(storeItemCollection))
             {

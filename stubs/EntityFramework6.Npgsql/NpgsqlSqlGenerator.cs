@@ -67,7 +67,7 @@ namespace EntityFramework6.Npgsql
 
         public static string Table(EntitySetBase set)
         {
-            return Quote(set.Schema ?? "dbo") + "." + Quote(set.Table ?? set.Name);
+            return Quote(set.Schema) + "." + Quote(set.Table);
         }
 
         static string Join(string path, string name)
@@ -169,12 +169,8 @@ namespace EntityFramework6.Npgsql
                         : join.ExpressionKind == DbExpressionKind.LeftOuterJoin ? " LEFT OUTER JOIN " : " FULL OUTER JOIN ";
                     var columns = new List<KeyValuePair<string, string>>();
                     // The row of a join has a member for each input, named by its variable.
-                    foreach (var variable in new[] { join.Left.VariableName, join.Right.VariableName })
-                    {
-                        var scope = scopes[variable];
-                        foreach (var column in scope.Columns)
-                            columns.Add(new KeyValuePair<string, string>(Join(variable, column.Key), Quote(scope.Alias) + "." + Quote(column.Value)));
-                    }
+                    Flatten(join.Left.Variable, join.Left.VariableName, columns);
+                    Flatten(join.Right.Variable, join.Right.VariableName, columns);
                     return Select("SELECT " + SelectList(columns) + " FROM " + left + kind + right + " ON " + Sql(join.JoinCondition), Names(columns));
                 }
                 default:
