@@ -14,6 +14,7 @@ namespace EntityFramework6.Npgsql
     <Type Name=""bool"" PrimitiveTypeKind=""Boolean"" />
     <Type Name=""int4"" PrimitiveTypeKind=""Int32"" />
     <Type Name=""int8"" PrimitiveTypeKind=""Int64"" />
+    <Type Name=""float8"" PrimitiveTypeKind=""Double"" />
     <Type Name=""uuid"" PrimitiveTypeKind=""Guid"" />
     <Type Name=""timestamp"" PrimitiveTypeKind=""DateTime"">
       <FacetDescriptions>
@@ -79,6 +80,7 @@ namespace EntityFramework6.Npgsql
                 case PrimitiveTypeKind.Boolean: return "bool";
                 case PrimitiveTypeKind.Int32: return "int4";
                 case PrimitiveTypeKind.Int64: return "int8";
+                case PrimitiveTypeKind.Double: return "float8";
                 case PrimitiveTypeKind.Guid: return "uuid";
                 case PrimitiveTypeKind.DateTime: return "timestamp";
                 case PrimitiveTypeKind.String: return "text";

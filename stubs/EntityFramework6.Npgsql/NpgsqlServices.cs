@@ -43,6 +43,7 @@ namespace EntityFramework6.Npgsql
                 case PrimitiveTypeKind.Boolean: return DbType.Boolean;
                 case PrimitiveTypeKind.Int32: return DbType.Int32;
                 case PrimitiveTypeKind.Int64: return DbType.Int64;
+                case PrimitiveTypeKind.Double: return DbType.Double;
                 case PrimitiveTypeKind.Guid: return DbType.Guid;
                 case PrimitiveTypeKind.DateTime: return DbType.DateTime2;
                 case PrimitiveTypeKind.Binary: return DbType.Binary;

@@ -22,6 +22,7 @@ namespace EntityFramework6.Npgsql
             public bool IsTable;
             public List<KeyValuePair<string, string>> Columns = new List<KeyValuePair<string, string>>();
             public string From(string alias) { return (IsTable ? Sql : "(" + Sql + ")") + " AS " + Quote(alias); }
+            public string Query { get { return IsTable ? "SELECT * FROM " + Sql : Sql; } }
         }
 
         class Scope
@@ -46,10 +47,7 @@ namespace EntityFramework6.Npgsql
         {
             var generator = new NpgsqlSqlGenerator(command);
             if (tree is DbQueryCommandTree query)
-            {
-                var relation = generator.Rel(query.Query);
-                command.CommandText = relation.IsTable ? "SELECT * FROM " + relation.Sql : relation.Sql;
-            }
+                command.CommandText = generator.Rel(query.Query).Query;
             else if (tree is DbInsertCommandTree insert)
                 command.CommandText = generator.Insert(insert);
             else if (tree is DbUpdateCommandTree update)
@@ -151,6 +149,8 @@ namespace EntityFramework6.Npgsql
                 case DbGroupByExpression group:
                 {
                     var from = Bind(group.Input.Expression, group.Input.VariableName);
+                    // The aggregates read the input's rows under the group variable.
+                    scopes[group.Input.GroupVariableName] = scopes[group.Input.VariableName];
                     var members = ((RowType)ElementType(group.ResultType)).Properties;
                     var columns = new List<KeyValuePair<string, string>>();
                     var keys = group.Keys.Select(Sql).ToList();
@@ -172,6 +172,23 @@ namespace EntityFramework6.Npgsql
                     Flatten(join.Left.Variable, join.Left.VariableName, columns);
                     Flatten(join.Right.Variable, join.Right.VariableName, columns);
                     return Select("SELECT " + SelectList(columns) + " FROM " + left + kind + right + " ON " + Sql(join.JoinCondition), Names(columns));
+                }
+                case DbDistinctExpression distinct:
+                {
+                    var argument = Rel(distinct.Argument);
+                    return Select("SELECT DISTINCT * FROM " + argument.From(Alias("Distinct")), argument.Columns);
+                }
+                case DbUnionAllExpression union:
+                {
+                    var left = Rel(union.Left);
+                    return Select(left.Query + " UNION ALL " + Rel(union.Right).Query, left.Columns);
+                }
+                case DbNewInstanceExpression instance:
+                {
+                    // The single-row collection that EF puts under a top-level Any or All.
+                    var columns = new List<KeyValuePair<string, string>>();
+                    Flatten(instance.Arguments.Single(), "", columns);
+                    return Select("SELECT " + SelectList(columns), Names(columns));
                 }
                 default:
                     throw new NotSupportedException(e.ExpressionKind.ToString());
@@ -283,8 +300,43 @@ namespace EntityFramework6.Npgsql
                     var alias = Alias("Element");
                     return "(SELECT " + Quote(alias) + "." + Quote(relation.Columns.Single().Value) + " FROM " + relation.From(alias) + ")";
                 }
+                case DbIsEmptyExpression isEmpty:
+                    return "(NOT EXISTS (" + Rel(isEmpty.Argument).Query + "))";
+                case DbFunctionExpression function:
+                    return Function(function);
+                // The 1-based offsets that EF adds to LINQ's Substring and IndexOf.
+                case DbArithmeticExpression arithmetic when e.ExpressionKind == DbExpressionKind.Plus || e.ExpressionKind == DbExpressionKind.Minus:
+                    return "(" + Sql(arithmetic.Arguments[0]) + (e.ExpressionKind == DbExpressionKind.Plus ? " + " : " - ") + Sql(arithmetic.Arguments[1]) + ")";
                 default:
                     throw new NotSupportedException(e.ExpressionKind.ToString());
+            }
+        }
+
+        /// <summary>
+        /// EF's canonical functions in PostgreSQL's own. For this provider EF turns LINQ's
+        /// Contains, StartsWith and EndsWith into IndexOf (over Reverse for EndsWith), so their
+        /// values stay parameters and are read as plain text.
+        /// </summary>
+        string Function(DbFunctionExpression function)
+        {
+            var name = function.Function.NamespaceName == "Edm" ? function.Function.Name : "";
+            var a = function.Arguments.Select(Sql).ToList();
+            switch (name)
+            {
+                case "Concat": return "(" + a[0] + " || " + a[1] + ")";
+                case "IndexOf": return "strpos(" + a[1] + ", " + a[0] + ")";
+                case "Length": return "length(" + a[0] + ")";
+                case "Substring": return "substr(" + a[0] + ", " + a[1] + ", " + a[2] + ")";
+                case "ToUpper": return "upper(" + a[0] + ")";
+                case "ToLower": return "lower(" + a[0] + ")";
+                case "Trim": return "btrim(" + a[0] + ")";
+                case "Reverse": return "reverse(" + a[0] + ")";
+                case "CurrentDateTime": return "LOCALTIMESTAMP";
+                case "TruncateTime": return "date_trunc('day', " + a[0] + ")";
+                case "Year":
+                case "Month":
+                case "Day": return "CAST(date_part('" + name.ToLowerInvariant() + "', " + a[0] + ") AS int4)";
+                default: throw new NotSupportedException(function.Function.FullName);
             }
         }
 
