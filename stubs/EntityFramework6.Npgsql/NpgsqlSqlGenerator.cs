@@ -305,8 +305,8 @@ namespace EntityFramework6.Npgsql
                 case DbFunctionExpression function:
                     return Function(function);
                 // The 1-based offsets that EF adds to LINQ's Substring and IndexOf.
-                case DbArithmeticExpression arithmetic when e.ExpressionKind == DbExpressionKind.Plus || e.ExpressionKind == DbExpressionKind.Minus:
-                    return "(" + Sql(arithmetic.Arguments[0]) + (e.ExpressionKind == DbExpressionKind.Plus ? " + " : " - ") + Sql(arithmetic.Arguments[1]) + ")";
+                case DbArithmeticExpression arithmetic when arithmetic.Arguments.Count == 2:
+                    return "(" + Sql(arithmetic.Arguments[0]) + Operator(arithmetic.ExpressionKind) + Sql(arithmetic.Arguments[1]) + ")";
                 default:
                     throw new NotSupportedException(e.ExpressionKind.ToString());
             }
@@ -350,6 +350,8 @@ namespace EntityFramework6.Npgsql
                 case DbExpressionKind.LessThanOrEquals: return " <= ";
                 case DbExpressionKind.GreaterThan: return " > ";
                 case DbExpressionKind.GreaterThanOrEquals: return " >= ";
+                case DbExpressionKind.Plus: return " + ";
+                case DbExpressionKind.Minus: return " - ";
                 default: throw new NotSupportedException(kind.ToString());
             }
         }
