@@ -75,6 +75,10 @@ namespace BelteDor.DataAccess.Tests
             Assert.Contains("\"insurers\":[{", json);
             Assert.Contains("\"tel\":\"1234\"", json);
             Assert.DoesNotContain("ProvinceCode", json);
+
+            // The drive data goes out under its own keys, not as an empty object.
+            json = Write(new APIAccountInfoResponse { DriveInfo = new APIDriveInfo { Distance = 12.5, AvgSpeed = 40, EstBreak = 2, StartDate = "2026-01-31" } });
+            Assert.Contains("\"drive_info\":{\"avg_speed\":40,\"distance\":12.5,\"est_break\":2,\"start_date\":\"2026-01-31\"}", json);
         }
 
         [Fact]

@@ -288,9 +288,16 @@ namespace BelteDor.DataAccess.Object.API
     [DataContract]
     public class APIDriveInfo
     {
+        [DataMember(Name = "distance")]
         public double Distance { get; set; }
+
+        [DataMember(Name = "avg_speed")]
         public double AvgSpeed { get; set; }
+
+        [DataMember(Name = "est_break")]
         public double EstBreak { get; set; }
+
+        [DataMember(Name = "start_date")]
         public string StartDate { get; set; }
     }
 
