@@ -8,7 +8,7 @@ namespace BelteDor.DataAccess.Entity
     public class RequestK4KLog
     {
         public Guid TokenId { get; set; }
-        public Nullable<Guid> AccId { get; set; }
+        public Guid? AccId { get; set; }
         public int? CarId { get; set; }
         public string InsId { get; set; }
         public string Latitude { get; set; }
@@ -17,10 +17,10 @@ namespace BelteDor.DataAccess.Entity
         /// <summary>
         /// IsK4K and IsAccept are nullable, so an unset value must be handled apart from false.
         /// </summary>
-        public Nullable<bool> IsK4K { get; set; }
-        public Nullable<global::System.Guid> MatchingToken { get; set; }
-        public Nullable<global::System.DateTime> MatchingDate { get; set; }
-        public Nullable<int> PartyFaultId { get; set; }
+        public bool? IsK4K { get; set; }
+        public Guid? MatchingToken { get; set; }
+        public DateTime? MatchingDate { get; set; }
+        public int? PartyFaultId { get; set; }
         public DateTime? CreateDate { get; set; }
         public string CreateBy { get; set; }
         public DateTime? UpdateDate { get; set; }

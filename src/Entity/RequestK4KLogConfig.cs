@@ -18,7 +18,7 @@ namespace BelteDor.DataAccess.Entity
             // before saving is ignored.
             this.Property(t => t.TokenId)
                 .HasColumnName("token_id")
-                .HasDatabaseGeneratedOption(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity);
+                .HasDatabaseGeneratedOption(DatabaseGeneratedOption.Identity);
             this.Property(t => t.AccId).HasColumnName("acc_id");
             this.Property(t => t.CarId).HasColumnName("car_id");
             this.Property(t => t.InsId).HasColumnName("ins_id");
@@ -35,7 +35,7 @@ namespace BelteDor.DataAccess.Entity
             this.Property(t => t.CreateDate).HasColumnName("create_date");
             this.Property(t => t.UpdateDate).HasColumnName("update_date");
             this.Property(t => t.CreateBy).HasColumnName("create_by");
-            this.Property(t => t.UpdateBy).HasColumnName("update_by"); ;
+            this.Property(t => t.UpdateBy).HasColumnName("update_by");
             this.Property(t => t.IsAccept).HasColumnName("isAccept");
 
 

@@ -17,7 +17,7 @@ namespace BelteDor.DataAccess.Entity
             // PictureId until it is saved.
             this.Property(t => t.PictureId)
                 .HasColumnName("picture_id")
-                .HasDatabaseGeneratedOption(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity);
+                .HasDatabaseGeneratedOption(DatabaseGeneratedOption.Identity);
             this.Property(t => t.TaskId).HasColumnName("task_id");
             this.Property(t => t.PictureParentId).HasColumnName("picture_parent_id");
             this.Property(t => t.PictureTypeId).HasColumnName("picture_type_id");

@@ -13,7 +13,7 @@ namespace BelteDor.DataAccess.Entity
         {
             this.ToTable("UserToken");
             // Identity on a Guid key lets the database generate the value on insert.
-            this.Property(t => t.TokenId).HasColumnName("token_id").HasDatabaseGeneratedOption(DatabaseGeneratedOption.Identity); ;
+            this.Property(t => t.TokenId).HasColumnName("token_id").HasDatabaseGeneratedOption(DatabaseGeneratedOption.Identity);
             this.Property(t => t.AccId).HasColumnName("acc_id");
             this.Property(t => t.ExpireDate).HasColumnName("expire_date");
             this.Property(t => t.CreateDate).HasColumnName("create_date");
