@@ -428,7 +428,7 @@ namespace BelteDor.DataAccess.Object.API
         { 
             // Members are named by ToString(), so two keys with the same text make AddValue throw
             // SerializationException. Member order follows the Dictionary and is not guaranteed.
-            foreach (TKey f in _Dictionary.Keys) info.AddValue(f.ToString(), _Dictionary[f]); 
+            foreach (TKey key in _Dictionary.Keys) info.AddValue(key.ToString(), _Dictionary[key]); 
         } 
     } 
 } 
