@@ -72,30 +72,30 @@ namespace BelteDor.DataAccess.Tests
                 tasks.Add(task);
                 tasks.SaveChanges();
 
-                // 1. String functions; a % in the value is plain text, not a wildcard.
+                // String functions; a % in the value is plain text, not a wildcard.
                 Assert.Equal("P1" + key, provinces.Find(p => p.ProvinceName.StartsWith(key) && p.ProvinceName.Contains("50%")).Single().ProvinceCode);
                 Assert.Equal(2, provinces.Count(p => p.ProvinceName.StartsWith(key) && p.ProvinceName.EndsWith(" Off")));
                 Assert.Equal("off", provinces.Find(p => p.ProvinceCode == "P1" + key).Select(p => p.ProvinceName.Substring(p.ProvinceName.IndexOf("%") + 1).Trim().ToLower()).Single());
                 Assert.Equal("INSURER " + key.ToUpper(), tasks.Find(t => t.TaskId == key && string.IsNullOrEmpty(t.AccidentPlace)).Select(t => t.Insurer.InsName.ToUpper()).Single());
 
-                // 2. Date functions.
+                // Date functions.
                 Assert.Equal(1, tasks.Count(t => t.TaskId == key && t.CreateDate < DateTime.Now && DbFunctions.TruncateTime(t.CreateDate) == day && t.CreateDate.Value.Day == 1));
 
-                // 3. Any at the top and inside a filter.
+                // Any at the top and inside a filter.
                 Assert.True(provinces.GetQuery().Any(p => p.ProvinceName.StartsWith(key) && !p.IsActive));
                 Assert.Equal(1, tasks.Count(t => t.TaskId == key && t.ClaimItems.Any(c => c.ItemName == "Door")));
 
-                // 4. Distinct.
+                // Distinct.
                 var items = context.Set<ClaimItem>().Where(c => c.TaskId == key);
                 Assert.Equal(2, items.Select(c => c.ItemName).Distinct().Count());
 
-                // 5. Aggregates over a column.
+                // Aggregates over a column.
                 var ids = task.ClaimItems.Select(c => c.Id).ToList();
                 Assert.Equal(ids.Max(), items.Max(c => c.Id));
                 Assert.Equal(ids.Average(), items.Average(c => c.Id));
             }
 
-            // 6. Two collections included at once.
+            // Two collections included at once.
             using (var context = new MyContext())
             {
                 var read = new Repository<Task>(context).GetQuery().Include(t => t.ClaimItems).Include(t => t.ClaimCauseOfLosses).Single(t => t.TaskId == key);
